@@ -21,8 +21,8 @@ namespace ArrestWarrantLow
             float y = random.Next(100, 700);
             InitBase(World.GetNextPositionOnStreet(Game.PlayerPed.GetOffsetPosition(new Vector3(x, y, 0))));
             this.ShortName = "Arrest Warrant";
-            this.CalloutDescription = "We've had a report of a wanted person following a media appeal to locate them. Attend the location and try to locate them. We do not expect any issues, the person shows no warnings or issues." 
-                + "The suspect is described as approx 30 years old, white male, wearing a green shirt and jeans, but a short time has elapsed since last sighting and this might have changed slightly" 
+            this.CalloutDescription = "We've had a report of a wanted person following a media appeal to locate them. Attend the location and try to locate them. We do not expect any issues, the person shows no warnings or issues. " 
+                + "The suspect is described as approx 30 years old, white male, wearing a green shirt and jeans, but a short time has elapsed since last sighting and this might have changed slightly. " 
                 + "If after an area search, there is no trace, it is likely the suspect has fled.";
             this.ResponseCode = 3;
             this.StartDistance = 50f;
@@ -36,7 +36,7 @@ namespace ArrestWarrantLow
             // world events.
             suspect.AlwaysKeepTask = true;
             suspect.BlockPermanentEvents = true;
-            DrawSubtitle("CONTROL]: Reports of a wanted person coming in. Unit to respond please.", 5000);
+            DrawSubtitle("[CONTROL]: Reports of a wanted person coming in. Unit to respond please.", 5000);
         }
         public override void OnStart(Ped player)
         {
