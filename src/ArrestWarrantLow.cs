@@ -65,6 +65,7 @@ namespace ArrestWarrantLow
             seqTask.AddTask.FightAgainst(player);
             seqTask.Close();
             suspect.Task.PerformSequence(seqTask);
+            seqTask.Dispose();
         }
         public void Surrender()
         {

@@ -1,4 +1,4 @@
-// Plain stand-ins for the game's and the callout host's APIs; what the game shows or a ped does is a console line.
+// Plain stand-ins for the game's and the callout host's APIs; what they show or do is a console line.
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -21,7 +21,7 @@ namespace CitizenFX.Core
     public class WeaponCollection
     {
         public Ped Ped;
-        public void Give(WeaponHash weapon, int ammo, bool equipNow, bool isAmmoLoaded) => Console.WriteLine($"{Ped.Model} is given {weapon}");
+        public void Give(WeaponHash weapon, int ammo, bool equipNow, bool isAmmoLoaded) => Ped.Task.Perform($"is given {weapon}");
     }
     public class Tasks
     {
@@ -37,6 +37,7 @@ namespace CitizenFX.Core
         internal List<string> Closed;
         public Tasks AddTask => new() { Perform = added.Add };
         public void Close() => Closed = added;
+        public void Dispose() { }
     }
     public static class Game { public static Ped PlayerPed = new() { Model = PedHash.FreemodeMale01 }; }
     public static class World { public static Vector3 GetNextPositionOnStreet(Vector3 position) => position; }
