@@ -45,12 +45,12 @@ namespace ArrestWarrantLow
             suspect.Weapons.Give(WeaponHash.Knife, 1, false, true);
             // Next's upper bound is exclusive, so the roll is 1 to 100: 1–50 flees (50%), 51–70
             // fights (20%), 71–100 surrenders (30%).
-            int resultatBilan = random.Next(1, 101);
-            if (resultatBilan <= 50)
+            int roll = random.Next(1, 101);
+            if (roll <= 50)
             {
                 suspect.Task.FleeFrom(player);
             }
-            else if (resultatBilan > 50 && resultatBilan <= 70)
+            else if (roll > 50 && roll <= 70)
             {
                 Attack(player);
             }
