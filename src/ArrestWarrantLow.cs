@@ -14,7 +14,6 @@ namespace ArrestWarrantLow
         private Random random = new Random();
         public ArrestWarrantLow()
         {
-            Random random = new Random();
             // Each axis offset is 100 to 699 units, taken relative to the player's heading, then
             // snapped to the nearest street.
             float x = random.Next(100, 700);
